@@ -1,0 +1,181 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace Sys_Op_App
+{
+    [Activity(Label = "Dynamic Reserve Calculator", MainLauncher = true, Icon = "@mipmap/icon")]
+    public class MainActivity : Activity
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+
+            // Set our view from the "main" layout resource
+            SetContentView(Resource.Layout.Main);
+            Button button1 = FindViewById<Button>(Resource.Id.button1);
+            Button button2 = FindViewById<Button>(Resource.Id.button2);
+            EditText R = FindViewById<EditText>(Resource.Id.editText1);
+            EditText G = FindViewById<EditText>(Resource.Id.editText2);
+            EditText V = FindViewById<EditText>(Resource.Id.editText3);
+            EditText M = FindViewById<EditText>(Resource.Id.editText4);
+            EditText rD = FindViewById<EditText>(Resource.Id.editText7);
+            EditText gD = FindViewById<EditText>(Resource.Id.editText8);
+            EditText vD = FindViewById<EditText>(Resource.Id.editText9);
+            TextView TOTALD = FindViewById<TextView>(Resource.Id.textView9);
+            TextView TOTALG = FindViewById<TextView>(Resource.Id.textView10);
+            TextView TOTALLOAD = FindViewById<TextView>(Resource.Id.textView12);
+            TextView ML = FindViewById<TextView>(Resource.Id.textView4);
+            EditText megawatts = FindViewById<EditText>(Resource.Id.editText10);
+            EditText frequency = FindViewById<EditText>(Resource.Id.editText11);
+
+
+            R.Text = "300";
+            G.Text = "100";
+            V.Text = "400";
+            M.Text = "50";
+            rD.Text = "5";
+            gD.Text = "15";
+            vD.Text = "25";
+
+            TOTALD.Text = "";
+            TOTALG.Text = "";
+
+            button1.Click += delegate (object e, EventArgs f)
+            {
+                if ((R.Text == "") || (R.Text == null))
+                {
+                    R.Text = "300";
+                }
+
+                if ((G.Text == "") || (G.Text == null))
+                {
+                    G.Text = "100";
+                }
+
+                if ((V.Text == "") || (V.Text == null))
+                {
+                    V.Text = "400";
+                }
+
+                if ((M.Text == "") || (M.Text == null))
+                {
+                    M.Text = "50";
+                }
+
+                if ((rD.Text == "") || (rD.Text == null))
+                {
+                    rD.Text = "5";
+                }
+
+                if ((gD.Text == "") || (gD.Text == null))
+                {
+                    gD.Text = "15";
+                }
+
+                if ((vD.Text == "") || (vD.Text == null))
+                {
+                    vD.Text = "25";
+                }
+
+                string bSTR = "";
+
+                decimal bDEC = Convert.ToDecimal(R.Text);
+                decimal cDEC = Convert.ToDecimal(G.Text);
+                decimal dDEC = Convert.ToDecimal(V.Text);
+                decimal eDEC = Convert.ToDecimal(rD.Text);
+                decimal fDEC = Convert.ToDecimal(gD.Text);
+                decimal gDEC = Convert.ToDecimal(vD.Text);
+                decimal rDYN;
+                decimal gDYN;
+                decimal vDYN;
+                decimal mDEC = Convert.ToDecimal(M.Text);
+                decimal gOVSM = .01M;
+
+                rDYN = bDEC * eDEC * gOVSM;
+                gDYN = cDEC * fDEC * gOVSM;
+                vDYN = dDEC * gDEC * gOVSM;
+                gOVSM = mDEC;
+                decimal gOVN;
+                decimal mOVN;
+                decimal DYNG = ((rDYN + gDYN + vDYN) + (rDYN + gDYN + vDYN));
+
+                gOVN = rDYN + gDYN + vDYN;
+
+                mOVN = gOVSM;
+
+                decimal DYNMSG = (rDYN + gDYN + vDYN + gOVSM);
+
+                if (mOVN > gOVN)
+                {
+                    TOTALD.SetTextColor(Android.Graphics.Color.Red);
+                    TOTALD.Text = DYNG.ToString() + " MW Total Dynamic Reserves";
+
+                    bSTR = Convert.ToString(gOVN);
+                    TOTALG.SetTextColor(Android.Graphics.Color.Red);
+                    TOTALG.Text = bSTR + " MW Total Governor Response";
+                    ML.SetTextColor(Android.Graphics.Color.Red);
+                    M.SetTextColor(Android.Graphics.Color.Red);
+                    string text = string.Empty;
+                    text = "Under Frequency Load Restored Higher Than Governor Response";
+                    Toast.MakeText(ApplicationContext, text, ToastLength.Long).Show();
+
+                }
+                else
+                {
+                    TOTALD.SetTextColor(Android.Graphics.Color.OrangeRed);
+                    TOTALD.Text = DYNMSG.ToString() + " MW Total Dynamic Reserves";
+
+                    bSTR = Convert.ToString(gOVN);
+                    TOTALG.SetTextColor(Android.Graphics.Color.OrangeRed);
+                    TOTALG.Text = bSTR + " MW Total Governor Response";
+
+                    ML.SetTextColor(Android.Graphics.Color.Black);
+                    M.SetTextColor(Android.Graphics.Color.Black);
+                }
+            };
+
+            button2.Click += delegate (object e, EventArgs f)
+            {
+                if ((megawatts.Text == "") || (megawatts.Text == null))
+                {
+                    megawatts.Text = "1000";
+                }
+
+                if ((frequency.Text == "") || (frequency.Text == null))
+                {
+                    frequency.Text = "58";
+                }
+
+                string mwSTR = megawatts.Text;
+                string hzSTR = frequency.Text;
+
+                double mwDBL = Convert.ToDouble(mwSTR);
+                double hzDBL = Convert.ToDouble(hzSTR);
+                double shed;
+                double totalLoad = 120.05;
+                double hzLoad = 60.00 - hzDBL;
+                shed = hzLoad * .06;
+                totalLoad = shed * mwDBL;
+                TOTALLOAD.SetTextColor(Android.Graphics.Color.Red);
+                TOTALLOAD.Text = "Shed " + totalLoad + " MW to restore frequency to 60 Hz";
+                if (hzLoad >= 5.0)
+                {
+                    string text = string.Empty;
+                    text = "Game over, thanks for playing. Start a Blackstart unit.";
+                    Toast.MakeText(ApplicationContext, text, ToastLength.Long).Show();
+                }
+                if (hzLoad <= -0.01)
+                {
+                    string text = string.Empty;
+                    text = "Frequency is above 60 Hz. If you decide to shed load, please update your resume.";
+                    Toast.MakeText(ApplicationContext, text, ToastLength.Long).Show();
+                }
+            };
+        }
+    }
+}
