@@ -70,7 +70,7 @@ namespace Sys_Op_App.Tests
         }
 
         [Fact]
-        public void EmptyFieldsGetTheirDefaultsBack()
+        public void EmptyOrNonNumericFieldsGetTheirDefaultsBack()
         {
             int[] fields = { Resource.Id.editText1, Resource.Id.editText2, Resource.Id.editText3, Resource.Id.editText4,
                 Resource.Id.editText7, Resource.Id.editText8, Resource.Id.editText9, Resource.Id.editText10, Resource.Id.editText11 };
@@ -78,8 +78,8 @@ namespace Sys_Op_App.Tests
             {
                 View(field).Text = "";
             }
-            Tap(Resource.Id.button1);
-            Tap(Resource.Id.button2);
+            Tap(Resource.Id.button1, (Resource.Id.editText2, "abc"));
+            Tap(Resource.Id.button2, (Resource.Id.editText11, "abc"));
 
             Assert.Equal(new[] { "300", "100", "400", "50", "5", "15", "25", "1000", "58" }, Array.ConvertAll(fields, field => View(field).Text));
             Assert.Equal("180.00 MW Total Dynamic Reserves", View(Resource.Id.textView9).Text);
