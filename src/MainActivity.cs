@@ -45,7 +45,7 @@ namespace Sys_Op_App
             TOTALD.Text = "";
             TOTALG.Text = "";
 
-            button1.Click += delegate (object e, EventArgs f)
+            button1.Click += delegate (object sender, EventArgs e)
             {
                 if ((R.Text == "") || (R.Text == null) || !decimal.TryParse(R.Text, out _))
                 {
@@ -139,7 +139,7 @@ namespace Sys_Op_App
                 }
             };
 
-            button2.Click += delegate (object e, EventArgs f)
+            button2.Click += delegate (object sender, EventArgs e)
             {
                 if ((megawatts.Text == "") || (megawatts.Text == null) || !double.TryParse(megawatts.Text, out _))
                 {
