@@ -82,23 +82,23 @@ namespace Sys_Op_App
                     vD.Text = "25";
                 }
 
-                string bSTR = "";
+                string gOVNSTR = "";
 
-                decimal bDEC = Convert.ToDecimal(R.Text);
-                decimal cDEC = Convert.ToDecimal(G.Text);
-                decimal dDEC = Convert.ToDecimal(V.Text);
-                decimal eDEC = Convert.ToDecimal(rD.Text);
-                decimal fDEC = Convert.ToDecimal(gD.Text);
-                decimal gDEC = Convert.ToDecimal(vD.Text);
+                decimal rDEC = Convert.ToDecimal(R.Text);
+                decimal gDEC = Convert.ToDecimal(G.Text);
+                decimal vDEC = Convert.ToDecimal(V.Text);
+                decimal rdDEC = Convert.ToDecimal(rD.Text);
+                decimal gdDEC = Convert.ToDecimal(gD.Text);
+                decimal vdDEC = Convert.ToDecimal(vD.Text);
                 decimal rDYN;
                 decimal gDYN;
                 decimal vDYN;
                 decimal mDEC = Convert.ToDecimal(M.Text);
                 decimal gOVSM = .01M;
 
-                rDYN = bDEC * eDEC * gOVSM;
-                gDYN = cDEC * fDEC * gOVSM;
-                vDYN = dDEC * gDEC * gOVSM;
+                rDYN = rDEC * rdDEC * gOVSM;
+                gDYN = gDEC * gdDEC * gOVSM;
+                vDYN = vDEC * vdDEC * gOVSM;
                 gOVSM = mDEC;
                 decimal gOVN;
                 decimal mOVN;
@@ -115,9 +115,9 @@ namespace Sys_Op_App
                     TOTALD.SetTextColor(Android.Graphics.Color.Red);
                     TOTALD.Text = DYNG.ToString() + " MW Total Dynamic Reserves";
 
-                    bSTR = Convert.ToString(gOVN);
+                    gOVNSTR = Convert.ToString(gOVN);
                     TOTALG.SetTextColor(Android.Graphics.Color.Red);
-                    TOTALG.Text = bSTR + " MW Total Governor Response";
+                    TOTALG.Text = gOVNSTR + " MW Total Governor Response";
                     ML.SetTextColor(Android.Graphics.Color.Red);
                     M.SetTextColor(Android.Graphics.Color.Red);
                     string text = string.Empty;
@@ -130,9 +130,9 @@ namespace Sys_Op_App
                     TOTALD.SetTextColor(Android.Graphics.Color.OrangeRed);
                     TOTALD.Text = DYNMSG.ToString() + " MW Total Dynamic Reserves";
 
-                    bSTR = Convert.ToString(gOVN);
+                    gOVNSTR = Convert.ToString(gOVN);
                     TOTALG.SetTextColor(Android.Graphics.Color.OrangeRed);
-                    TOTALG.Text = bSTR + " MW Total Governor Response";
+                    TOTALG.Text = gOVNSTR + " MW Total Governor Response";
 
                     ML.SetTextColor(Android.Graphics.Color.Black);
                     M.SetTextColor(Android.Graphics.Color.Black);
