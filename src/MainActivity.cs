@@ -99,18 +99,14 @@ namespace Sys_Op_App
                 rDYN = rDEC * rdDEC * gOVSM;
                 gDYN = gDEC * gdDEC * gOVSM;
                 vDYN = vDEC * vdDEC * gOVSM;
-                gOVSM = mDEC;
                 decimal gOVN;
-                decimal mOVN;
                 decimal DYNG = ((rDYN + gDYN + vDYN) + (rDYN + gDYN + vDYN));
 
                 gOVN = rDYN + gDYN + vDYN;
 
-                mOVN = gOVSM;
+                decimal DYNMSG = (rDYN + gDYN + vDYN + mDEC);
 
-                decimal DYNMSG = (rDYN + gDYN + vDYN + gOVSM);
-
-                if (mOVN > gOVN)
+                if (mDEC > gOVN)
                 {
                     TOTALD.SetTextColor(Android.Graphics.Color.Red);
                     TOTALD.Text = DYNG.ToString() + " MW Total Dynamic Reserves";
