@@ -94,11 +94,11 @@ namespace Sys_Op_App
                 decimal gDYN;
                 decimal vDYN;
                 decimal mDEC = Convert.ToDecimal(M.Text);
-                decimal gOVSM = .01M;
+                decimal percent = .01M;
 
-                rDYN = rDEC * rdDEC * gOVSM;
-                gDYN = gDEC * gdDEC * gOVSM;
-                vDYN = vDEC * vdDEC * gOVSM;
+                rDYN = rDEC * rdDEC * percent;
+                gDYN = gDEC * gdDEC * percent;
+                vDYN = vDEC * vdDEC * percent;
                 decimal gOVN;
                 decimal DYNG = ((rDYN + gDYN + vDYN) + (rDYN + gDYN + vDYN));
 
