@@ -116,8 +116,7 @@ namespace Sys_Op_App
                     TOTALG.Text = gOVNSTR + " MW Total Governor Response";
                     ML.SetTextColor(Android.Graphics.Color.Red);
                     M.SetTextColor(Android.Graphics.Color.Red);
-                    string text = string.Empty;
-                    text = "Under Frequency Load Restored Higher Than Governor Response";
+                    string text = "Under Frequency Load Restored Higher Than Governor Response";
                     Toast.MakeText(ApplicationContext, text, ToastLength.Long).Show();
 
                 }
@@ -153,7 +152,7 @@ namespace Sys_Op_App
                 double mwDBL = Convert.ToDouble(mwSTR);
                 double hzDBL = Convert.ToDouble(hzSTR);
                 double shed;
-                double totalLoad = 120.05;
+                double totalLoad;
                 double hzLoad = 60.00 - hzDBL;
                 shed = hzLoad * .06;
                 totalLoad = shed * mwDBL;
@@ -161,14 +160,12 @@ namespace Sys_Op_App
                 TOTALLOAD.Text = "Shed " + totalLoad + " MW to restore frequency to 60 Hz";
                 if (hzLoad >= 5.0)
                 {
-                    string text = string.Empty;
-                    text = "Game over, thanks for playing. Start a Blackstart unit.";
+                    string text = "Game over, thanks for playing. Start a Blackstart unit.";
                     Toast.MakeText(ApplicationContext, text, ToastLength.Long).Show();
                 }
                 if (hzLoad <= -0.01)
                 {
-                    string text = string.Empty;
-                    text = "Frequency is above 60 Hz. If you decide to shed load, please update your resume.";
+                    string text = "Frequency is above 60 Hz. If you decide to shed load, please update your resume.";
                     Toast.MakeText(ApplicationContext, text, ToastLength.Long).Show();
                 }
             };
