@@ -47,37 +47,37 @@ namespace Sys_Op_App
 
             button1.Click += delegate (object sender, EventArgs e)
             {
-                if ((R.Text == "") || (R.Text == null) || !decimal.TryParse(R.Text, out _))
+                if (!decimal.TryParse(R.Text, out _))
                 {
                     R.Text = "300";
                 }
 
-                if ((G.Text == "") || (G.Text == null) || !decimal.TryParse(G.Text, out _))
+                if (!decimal.TryParse(G.Text, out _))
                 {
                     G.Text = "100";
                 }
 
-                if ((V.Text == "") || (V.Text == null) || !decimal.TryParse(V.Text, out _))
+                if (!decimal.TryParse(V.Text, out _))
                 {
                     V.Text = "400";
                 }
 
-                if ((M.Text == "") || (M.Text == null) || !decimal.TryParse(M.Text, out _))
+                if (!decimal.TryParse(M.Text, out _))
                 {
                     M.Text = "50";
                 }
 
-                if ((rD.Text == "") || (rD.Text == null) || !decimal.TryParse(rD.Text, out _))
+                if (!decimal.TryParse(rD.Text, out _))
                 {
                     rD.Text = "5";
                 }
 
-                if ((gD.Text == "") || (gD.Text == null) || !decimal.TryParse(gD.Text, out _))
+                if (!decimal.TryParse(gD.Text, out _))
                 {
                     gD.Text = "15";
                 }
 
-                if ((vD.Text == "") || (vD.Text == null) || !decimal.TryParse(vD.Text, out _))
+                if (!decimal.TryParse(vD.Text, out _))
                 {
                     vD.Text = "25";
                 }
@@ -136,12 +136,12 @@ namespace Sys_Op_App
 
             button2.Click += delegate (object sender, EventArgs e)
             {
-                if ((megawatts.Text == "") || (megawatts.Text == null) || !double.TryParse(megawatts.Text, out _))
+                if (!double.TryParse(megawatts.Text, out _))
                 {
                     megawatts.Text = "1000";
                 }
 
-                if ((frequency.Text == "") || (frequency.Text == null) || !double.TryParse(frequency.Text, out _))
+                if (!double.TryParse(frequency.Text, out _))
                 {
                     frequency.Text = "58";
                 }
